@@ -17,9 +17,9 @@ public class Timer : MonoBehaviour
     void Update()
     {
         startTime -= Time.deltaTime;
-        // Example: 125.4 s shows "2:5". Seconds round and are not padded, so 59.6 shows "0:60".
+        // Example: 125.4 s shows "2:5". Whole seconds are shown, not padded, so 59.6 shows "0:59".
         string minutes = ((int)startTime / 60).ToString();
-        string seconds = (startTime % 60).ToString("f0");
+        string seconds = ((int)startTime % 60).ToString();
         timeText.text = minutes + ":" + seconds;
 
 

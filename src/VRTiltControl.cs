@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class VRTiltControl : MonoBehaviour
 {
-    RCCUIController gasPedalTilt;
+    public RCCUIController gasPedalTilt;
   
 
     float xAxis;
@@ -34,8 +34,10 @@ public class VRTiltControl : MonoBehaviour
     }
     private void SpeedUp()
     {
+        gasPedalTilt.pressed = true;
     }
     private void SpeedDown()
     {
+        gasPedalTilt.pressed = false;
     }
 }

@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts from a fresh stand-in engine; helpers build wired objects as the inspector would.</summary>
+public abstract class EngineTest
+{
+    protected EngineTest()
+    {
+        Host.Reset();
+        PlayerPrefs.DeleteAll();
+        MainMenu.LevelSelected = 0;
+    }
+
+    protected static GameObject Go(string name, bool active = true)
+    {
+        var go = new GameObject(name);
+        go.SetActive(active);
+        return go;
+    }
+
+    protected static T Add<T>() where T : Component, new() => new GameObject(typeof(T).Name).AddComponent<T>();
+
+    /// <summary>Runs frames of 0.1 s for the given real seconds.</summary>
+    protected static void Run(double seconds)
+    {
+        for (int i = 0; i < Math.Round(seconds * 10); i++) Host.Frame(0.1f);
+    }
+
+    protected static string Output(Action act)
+    {
+        var old = Console.Out;
+        var text = new StringWriter();
+        Console.SetOut(text);
+        try { act(); } finally { Console.SetOut(old); }
+        return text.ToString();
+    }
+
+    protected static HandlingButtons Buttons()
+    {
+        var buttons = Add<HandlingButtons>();
+        buttons._pauseButton = Go("pause");
+        return buttons;
+    }
+
+    /// <summary>A car as the levels hold one: started, with its sound off.</summary>
+    protected static GameObject Car()
+    {
+        var car = Go("car");
+        car.tag = "Player";
+        car.AddComponent<VehicleController>();
+        car.AddComponent<Rigidbody>();
+        car.AddComponent<RCCCarControllerV2>();
+        car.AddComponent<AudioSource>().enabled = false;
+        car.AddComponent<BoxCollider>();
+        Host.Frame(0);
+        return car;
+    }
+
+    protected static Collision Hit(GameObject other, Vector3 point) => new Collision(other.GetComponent<Collider>() ?? other.AddComponent<BoxCollider>(), point);
+
+    protected static void AssertNear(Vector3 expected, Vector3 actual)
+    {
+        Assert.True((expected - actual).magnitude < 0.01f, $"expected {expected}, got {actual}");
+    }
+}
