@@ -5,9 +5,12 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Each test starts from a fresh stand-in engine; helpers build wired objects as the inspector would.</summary>
+/// <summary>Each test starts from a fresh stand-in engine, which builds the scenes as the example does;
+/// helpers build wired objects as the inspector would.</summary>
 public abstract class EngineTest
 {
+    static EngineTest() { Host.SceneLoaded += Scenes.Build; }
+
     protected EngineTest()
     {
         Host.Reset();
@@ -37,6 +40,14 @@ public abstract class EngineTest
         Console.SetOut(text);
         try { act(); } finally { Console.SetOut(old); }
         return text.ToString();
+    }
+
+    /// <summary>The main menu scene, started.</summary>
+    protected static MainMenu Menu()
+    {
+        Scenes.Build(1);
+        Host.Frame(0);
+        return Scenes.menu;
     }
 
     protected static HandlingButtons Buttons()

@@ -4,17 +4,6 @@ using Xunit;
 
 public class GameplayTests : EngineTest
 {
-    static Gameply_Menu Gameplay()
-    {
-        var game = Add<Gameply_Menu>();
-        for (int i = 1; i <= 10; i++) typeof(Gameply_Menu).GetField("Lev_" + i).SetValue(game, Go("Lev_" + i));
-        game.directionalLight = Go("light");
-        game.directionalLight.AddComponent<Light>();
-        return game;
-    }
-
-    static GameObject Root(Gameply_Menu game, int level) => (GameObject)typeof(Gameply_Menu).GetField("Lev_" + level).GetValue(game);
-
     [Theory]
     [InlineData("Three", 3, 0.1f)]
     [InlineData("One", 1, 0.8f)]
@@ -28,41 +17,33 @@ public class GameplayTests : EngineTest
     [InlineData("Ten", 10, 0.1f)]
     public void PickedLevelIsTheOnlyRootShownWithItsLight(string button, int level, float intensity)
     {
-        var menu = MenuTests.Menu();
+        var menu = Menu();
         typeof(MainMenu).GetMethod("Level" + button).Invoke(menu, null);
         Assert.True(menu.Loading.activeSelf);
         Host.Frame(0.1f);
         Assert.Equal(2, Application.loadedLevel);
-        var game = Gameplay();
         Host.Frame(0.1f);
-        for (int i = 1; i <= 10; i++) Assert.Equal(i == level, Root(game, i).activeSelf);
-        Assert.Equal(intensity, game.directionalLight.GetComponent<Light>().intensity);
+        for (int i = 1; i <= 10; i++) Assert.Equal(i == level, Scenes.levels[i - 1].activeSelf);
+        Assert.Equal(intensity, Scenes.game.directionalLight.GetComponent<Light>().intensity);
     }
 
     [Fact]
     public void LevelOutsideOneToTenChangesNothing()
     {
         MainMenu.LevelSelected = 11;
-        var game = Gameplay();
-        Root(game, 2).SetActive(false);
+        Scenes.Build(2);
+        Scenes.levels[1].SetActive(false);
         Host.Frame(0.1f);
-        for (int i = 1; i <= 10; i++) Assert.Equal(i != 2, Root(game, i).activeSelf);
-        Assert.Equal(1, game.directionalLight.GetComponent<Light>().intensity);
-    }
-
-    static CanvasControl Canvas()
-    {
-        var canvas = Add<CanvasControl>();
-        canvas.PausePanel = Go("pausePanel", false);
-        canvas.handler = Buttons();
-        Host.Frame(0);
-        return canvas;
+        for (int i = 0; i < 10; i++) Assert.Equal(i != 1, Scenes.levels[i].activeSelf);
+        Assert.Equal(1, Scenes.game.directionalLight.GetComponent<Light>().intensity);
     }
 
     [Fact]
     public void PauseFreezesAndMutesAndResumeUndoesIt()
     {
-        var canvas = Canvas();
+        Scenes.Build(2);
+        Host.Frame(0);
+        var canvas = Scenes.canvas;
         canvas.Pause();
         Assert.True(canvas.PausePanel.activeSelf);
         Assert.Equal(0, Time.timeScale);
@@ -80,23 +61,24 @@ public class GameplayTests : EngineTest
     {
         Application.LoadLevel(2);
         Host.Frame(0);
-        var canvas = Canvas();
+        var canvas = Scenes.canvas;
         canvas.Pause();
         canvas.Restart();
         Host.Frame(0);
         Assert.False(canvas.gameObject);
+        Assert.NotSame(canvas, Scenes.canvas);
         Assert.Equal(2, Application.loadedLevel);
         Assert.Equal(1, Time.timeScale);
 
         MainMenu.LevelSelected = 4;
-        canvas = Canvas();
+        canvas = Scenes.canvas;
         canvas.Next();
         Host.Frame(0);
         Assert.False(canvas.gameObject);
         Assert.Equal(5, MainMenu.LevelSelected);
 
         MainMenu.LevelSelected = 10;
-        canvas = Canvas();
+        canvas = Scenes.canvas;
         canvas.Next();
         Host.Frame(0);
         Assert.True(canvas.gameObject);
@@ -129,14 +111,10 @@ public class GameplayTests : EngineTest
     public void CompletionBarFillsWhileTheCarStaysEmptiesWhenItLeavesAndCompletesWhenFull()
     {
         MainMenu.LevelSelected = 7;
-        var zone = Add<levelCompletion>();
-        zone._buttonHandler = Buttons();
-        zone._levelCompletePanel = Go("complete", false);
-        zone._barCompletion = Go("bar", false);
-        var fill = Go("fill").AddComponent<Image>();
-        fill.transform.SetParent(zone._barCompletion.transform);
-        fill.fillAmount = 0;
-        var car = Car().GetComponent<Collider>();
+        Scenes.Build(2);
+        var zone = Scenes.zone;
+        var fill = zone._barCompletion.transform.GetChild(0).GetComponent<Image>();
+        var car = Scenes.car;
 
         zone.gameObject.SendMessage("OnTriggerStay", car);
         Assert.True(zone._barCompletion.activeSelf);
@@ -186,10 +164,8 @@ public class GameplayTests : EngineTest
     [Fact]
     public void CountdownShowsMinutesAndSecondsAndFailsOnceAtZero()
     {
-        var timer = Add<Timer>();
-        timer.timeText = Go("text").AddComponent<Text>();
-        timer.levelFail = Go("fail", false);
-        timer.handler = Buttons();
+        Scenes.Build(2);
+        var timer = Scenes.timer;
         timer.startTime = 125.5f;
         Host.Frame(0.1f);
         Assert.Equal("2:5", timer.timeText.text);

@@ -11,6 +11,17 @@ public class HazardTests : EngineTest
         return hazard;
     }
 
+    /// <summary>The fail panel opens after the slow motion's real seconds, with time frozen and sound off.</summary>
+    static void AssertFailsAfter(double seconds, GameObject failPanel)
+    {
+        Run(seconds - 0.2);
+        Assert.False(failPanel.activeSelf);
+        Run(0.4);
+        Assert.True(failPanel.activeSelf);
+        Assert.Equal(0, Time.timeScale);
+        Assert.Equal(0, AudioListener.volume);
+    }
+
     [Fact]
     public void BarrelHitByTheCarBlastsAndFailsTheLevelAfterTheSlowMotion()
     {
@@ -30,13 +41,8 @@ public class HazardTests : EngineTest
         Assert.True(car.GetComponent<AudioSource>().enabled);
         AssertNear(new Vector3(1, 2, 3), Host.objects.Find(o => o.name == "Blast(Clone)").transform.position);
         Assert.Equal(0.3f, Time.timeScale);
-        Run(3.2);
-        Assert.False(barrel.levelFailPanel.activeSelf);
-        Run(0.3);
-        Assert.True(barrel.levelFailPanel.activeSelf);
+        AssertFailsAfter(1 / 0.3, barrel.levelFailPanel);
         Assert.False(barrel._buttonHandler._pauseButton.activeSelf);
-        Assert.Equal(0, Time.timeScale);
-        Assert.Equal(0, AudioListener.volume);
     }
 
     [Fact]
@@ -60,12 +66,7 @@ public class HazardTests : EngineTest
         Assert.False(mine.GetComponent<MeshRenderer>().enabled);
         Assert.True(car.GetComponent<Rigidbody>().velocity.y > 0);
         Assert.NotNull(Host.objects.Find(o => o.name == "Blast(Clone)"));
-        Run(4.8);
-        Assert.False(mine._levelFailPanel.activeSelf);
-        Run(0.4);
-        Assert.True(mine._levelFailPanel.activeSelf);
-        Assert.Equal(0, Time.timeScale);
-        Assert.Equal(0, AudioListener.volume);
+        AssertFailsAfter(5, mine._levelFailPanel);
     }
 
     [Fact]
@@ -78,12 +79,7 @@ public class HazardTests : EngineTest
         spikes.gameObject.SendMessage("OnTriggerEnter", Car().GetComponent<Collider>());
         Assert.True(spikes.GetComponent<AudioSource>().enabled);
         Assert.Equal(0.3f, Time.timeScale);
-        Run(4.8);
-        Assert.False(spikes._levelFailPanel.activeSelf);
-        Run(0.4);
-        Assert.True(spikes._levelFailPanel.activeSelf);
-        Assert.Equal(0, Time.timeScale);
-        Assert.Equal(0, AudioListener.volume);
+        AssertFailsAfter(5, spikes._levelFailPanel);
 
         Host.Reset();
         var lights = Add<RoadSpikeLightning>();

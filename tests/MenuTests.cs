@@ -3,25 +3,6 @@ using Xunit;
 
 public class MenuTests : EngineTest
 {
-    internal static MainMenu Menu()
-    {
-        var menu = Add<MainMenu>();
-        menu.gameObject.AddComponent<AudioSource>();
-        menu.MainPanel = Go("main");
-        menu.LevelSelection = Go("levels", false);
-        menu.Quitpanel = Go("quit", false);
-        menu.Loading = Go("loading", false);
-        menu.Instructions = Go("instructions", false);
-        menu.SOundOn = Go("soundOn");
-        menu.SOundOff = Go("soundOff", false);
-        menu.lockImages = new GameObject[10];
-        for (int i = 0; i < 10; i++) menu.lockImages[i] = Go("lock" + (i + 1));
-        menu.mainMenuPanelButtons = Go("buttons");
-        menu.mainMenuPanelButtons.transform.localPosition = new Vector3(900, 20, 0);
-        Host.Frame(0);
-        return menu;
-    }
-
     [Fact]
     public void StoryFadesInTellsBothStoriesAndLoadsTheMenuAt35Seconds()
     {
@@ -62,7 +43,7 @@ public class MenuTests : EngineTest
         Run(0.7);
         Assert.InRange(menu.mainMenuPanelButtons.transform.localPosition.x, 451, 899);
         Run(0.8);
-        AssertNear(new Vector3(450, 20, 0), menu.mainMenuPanelButtons.transform.localPosition);
+        AssertNear(new Vector3(450, 0, 0), menu.mainMenuPanelButtons.transform.localPosition);
 
         menu.Play();
         Assert.False(menu.MainPanel.activeSelf);
