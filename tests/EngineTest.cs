@@ -57,18 +57,12 @@ public abstract class EngineTest
         return buttons;
     }
 
-    /// <summary>A car as the levels hold one: started, with its sound off.</summary>
+    /// <summary>Level 1's car in the gameplay scene, started.</summary>
     protected static GameObject Car()
     {
-        var car = Go("car");
-        car.tag = "Player";
-        car.AddComponent<VehicleController>();
-        car.AddComponent<Rigidbody>();
-        car.AddComponent<RCCCarControllerV2>();
-        car.AddComponent<AudioSource>().enabled = false;
-        car.AddComponent<BoxCollider>();
+        Scenes.Build(2);
         Host.Frame(0);
-        return car;
+        return Scenes.car.gameObject;
     }
 
     protected static Collision Hit(GameObject other, Vector3 point) => new Collision(other.GetComponent<Collider>() ?? other.AddComponent<BoxCollider>(), point);

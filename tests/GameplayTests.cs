@@ -137,8 +137,8 @@ public class GameplayTests : EngineTest
     [Fact]
     public void FinishCompletesAndSavesAndFallFailsWhileOtherTagsDoNothing()
     {
-        MainMenu.LevelSelected = 9;
         var level = Car().AddComponent<Level1>();
+        MainMenu.LevelSelected = 9;
         level.LevelCompletePanel = Go("complete", false);
         level.LevelFailPanel = Go("fail", false);
         var other = Go("rock");
