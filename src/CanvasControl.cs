@@ -64,11 +64,14 @@ public class CanvasControl : MonoBehaviour
         AudioListener.volume = 1; 
         Time.timeScale = 1;
         // LevelSelected is a static field, so the increment survives the scene load. After level
-        // 10 it becomes 11, the range check fails and no scene is loaded.
+        // 10 there is no next level: it stays 10 and the main menu is loaded.
         MainMenu.LevelSelected ++;
         if (MainMenu.LevelSelected >=1 && MainMenu.LevelSelected <= 10) {
             Application.LoadLevel (2);
-        } 
+        } else {
+            MainMenu.LevelSelected --;
+            Main_Menu ();
+        }
     }
 
 }

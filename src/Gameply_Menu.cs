@@ -16,8 +16,8 @@ public class Gameply_Menu : MonoBehaviour
     public GameObject directionalLight;
     /// <summary>
     /// Exactly one level root is enabled for the static MainMenu.LevelSelected, and the light
-    /// intensity is set for it. Any value outside 1 to 10 (for example 0 before a level is picked,
-    /// or 11 after Next on level 10) matches no branch, so every level object keeps its scene state
+    /// intensity is set for it. Any value outside 1 to 10 (for example 0 before a level is picked)
+    /// matches no branch, so every level object keeps its scene state
     /// and the light is unchanged.
     /// </summary>
     void Start()

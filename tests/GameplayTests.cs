@@ -77,15 +77,17 @@ public class GameplayTests : EngineTest
         Assert.False(canvas.gameObject);
         Assert.Equal(5, MainMenu.LevelSelected);
 
-        MainMenu.LevelSelected = 10;
-        canvas = Scenes.canvas;
-        canvas.Next();
-        Host.Frame(0);
-        Assert.True(canvas.gameObject);
-
-        canvas.Main_Menu();
+        Scenes.canvas.Main_Menu();
         Host.Frame(0);
         Assert.Equal(0, Application.loadedLevel);
+
+        Application.LoadLevel(2);
+        Host.Frame(0);
+        MainMenu.LevelSelected = 10;
+        Scenes.canvas.Next();
+        Host.Frame(0);
+        Assert.Equal(0, Application.loadedLevel);
+        Assert.Equal(10, MainMenu.LevelSelected);
     }
 
     [Fact]
