@@ -12,7 +12,7 @@ public class CameraLookAtInjured : MonoBehaviour
 	// Update is called once per frame
 	void Update () {
 	    // Drifts left one unit per second while LookAt keeps the aim.
-	    base.transform.Translate(Vector3.left * Time.deltaTime * 1f);
+	    transform.Translate(Vector3.left * Time.deltaTime * 1f);
 	    transform.LookAt(_injuredPerson.transform.position);
 	}
 }
