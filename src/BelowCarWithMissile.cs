@@ -21,7 +21,7 @@ public class BelowCarWithMissile : MonoBehaviour
             _blast.SetActive(true);
             col.gameObject.SetActive(false);
             // The force is applied at the world origin, not at the contact point.
-            _rbTruck.AddForceAtPosition(new Vector3(0f, 20f, 0f), new Vector3(0f, 0f, 0f));
+            _rbTruck.AddForceAtPosition(new Vector3(0f, 20f, 0f), Vector3.zero);
             gameObject.GetComponent<AudioSource>().enabled = true;
             StartCoroutine(SlowMotion());
 
