@@ -2,19 +2,19 @@ using UnityEngine;
 
 public class musicONOFF : MonoBehaviour
 {
-    public static bool isSound;
+    public static bool isMuted;
 	/// <summary>
-	/// Enabling this object pauses all audio and disabling it resumes audio. isSound mirrors the
-	/// listener's paused state, so it is true while sound is off.
+	/// Enabling this object pauses all audio and disabling it resumes audio. isMuted mirrors the
+	/// listener's paused state.
 	/// </summary>
 	void OnEnable() {
         AudioListener.pause = true;
-        isSound = true;
+        isMuted = true;
 
     }
 	void OnDisable(){
         AudioListener.pause = false;
-        isSound = false;
+        isMuted = false;
 
     }
 }

@@ -97,10 +97,10 @@ public class MenuTests : EngineTest
 
         var toggle = Add<musicONOFF>();
         Assert.True(AudioListener.pause);
-        Assert.True(musicONOFF.isSound);
+        Assert.True(musicONOFF.isMuted);
         toggle.gameObject.SetActive(false);
         Assert.False(AudioListener.pause);
-        Assert.False(musicONOFF.isSound);
+        Assert.False(musicONOFF.isMuted);
     }
 
     [Fact]
